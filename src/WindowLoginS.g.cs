@@ -1,0 +1,104 @@
+#pragma warning disable 1591
+
+namespace Piskvorky {
+    
+    
+    /// <summary>
+    /// WindowLoginS
+    /// </summary>
+    public partial class WindowLoginS : System.Windows.Window, System.Windows.Markup.IComponentConnector {
+        
+        
+        #line 9 "..\..\WindowLoginS.xaml"
+        internal System.Windows.Controls.Label label1;
+        
+        #line default
+        #line hidden
+        
+        
+        #line 10 "..\..\WindowLoginS.xaml"
+        internal System.Windows.Controls.Button buttonOK;
+        
+        #line default
+        #line hidden
+        
+        
+        #line 11 "..\..\WindowLoginS.xaml"
+        internal System.Windows.Controls.TextBox tbJmenoHrace;
+        
+        #line default
+        #line hidden
+        
+        
+        #line 12 "..\..\WindowLoginS.xaml"
+        internal System.Windows.Controls.Label label2;
+        
+        #line default
+        #line hidden
+        
+        
+        #line 13 "..\..\WindowLoginS.xaml"
+        internal System.Windows.Controls.TextBox tbPort;
+        
+        #line default
+        #line hidden
+        
+        
+        #line 14 "..\..\WindowLoginS.xaml"
+        internal System.Windows.Controls.Label label3;
+        
+        #line default
+        #line hidden
+        
+        private bool _contentLoaded;
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/Piskvorky;component/windowlogins.xaml", System.UriKind.Relative);
+            
+            #line 1 "..\..\WindowLoginS.xaml"
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+            
+            #line default
+            #line hidden
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
+            switch (connectionId)
+            {
+            case 1:
+            this.label1 = ((System.Windows.Controls.Label)(target));
+            return;
+            case 2:
+            this.buttonOK = ((System.Windows.Controls.Button)(target));
+            return;
+            case 3:
+            this.tbJmenoHrace = ((System.Windows.Controls.TextBox)(target));
+            return;
+            case 4:
+            this.label2 = ((System.Windows.Controls.Label)(target));
+            return;
+            case 5:
+            this.tbPort = ((System.Windows.Controls.TextBox)(target));
+            return;
+            case 6:
+            this.label3 = ((System.Windows.Controls.Label)(target));
+            return;
+            }
+            this._contentLoaded = true;
+        }
+    }
+}
+
+#pragma warning restore 1591
