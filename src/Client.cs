@@ -25,7 +25,7 @@ namespace Piskvorky
 
         /// <summary>
         /// Opens an IPv4 TCP connection and arms the first receive. Any failure is only shown in a
-        /// message box, and the constructor still returns.
+        /// message box, and the constructor still returns with connected false.
         /// </summary>
         public Client(IPAddress adresa, int port)
         {
@@ -35,12 +35,12 @@ namespace Piskvorky
                 sender = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 IPEndPoint ep = new IPEndPoint(adresa, port);
                 sender.Connect(ep);
-                onServerRespond();
             }
             catch (Exception ec)
             {
                 MessageBox.Show(ec.Message, "Adresa nenalezena...");
             }
+            onServerRespond();
         }
 
         /// <summary>

@@ -104,7 +104,7 @@ namespace Piskvorky
 
                 int charLen = d.GetChars(theSockID.dataBuffer, 0, iRx, chars, 0);
 
-                string szData = new string(chars);
+                string szData = new string(chars, 0, charLen);
 
                 message = new Zprava(szData);
 
@@ -146,7 +146,7 @@ namespace Piskvorky
 
                 int charLen = d.GetChars(theSockID.dataBuffer, 0, iRx, chars, 0);
 
-                string szData = new string(chars);
+                string szData = new string(chars, 0, charLen);
 
                 message = new Zprava(szData);
 

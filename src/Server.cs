@@ -70,8 +70,6 @@ public static void spusteniServeru()
 
         public static void OnClientConnect(IAsyncResult asyn)
         {
-            // This is set before EndAccept, so the waiting loop also exits when the accept fails.
-            connectionSettled = true; //server connection established
             try
             {
                 m_socWorker = m_socListener.EndAccept(asyn);
@@ -84,6 +82,12 @@ public static void spusteniServeru()
             catch (SocketException se)
             {
                 MessageBox.Show(se.Message);
+            }
+            finally
+            {
+                // Set once m_socWorker holds the accepted socket, or the accept has failed, so the
+                // waiting loop exits either way.
+                connectionSettled = true; //server connection established
             }
         }
 

@@ -52,7 +52,7 @@ namespace Piskvorky
                 {
                     if (String.IsNullOrEmpty(ip))
                     {
-                        MessageBox.Show("Zadejte prosím jméno hráče.");
+                        MessageBox.Show("Zadejte prosím IP adresu.");
                     }
                     else
                     {
@@ -63,12 +63,16 @@ namespace Piskvorky
                         // try block. A malformed address or port therefore throws here instead of
                         // showing the "Adresa nenalezena" box.
                         Client kec = new Client(IPAddress.Parse(tbIPadd.Text), Convert.ToInt32(tbPort.Text));
-                        MainWindow.Hra = new SitHra(false);
-                        SitHra kolaj = (SitHra)MainWindow.Hra;
+                        // Without a connection the window stays open for another try.
+                        if (Client.connected)
+                        {
+                            MainWindow.Hra = new SitHra(false);
+                            SitHra kolaj = (SitHra)MainWindow.Hra;
 
-                        kolaj.startHry();
+                            kolaj.startHry();
 
-                        this.Close();
+                            this.Close();
+                        }
                     }
 
                 }
