@@ -96,6 +96,10 @@ namespace Piskvorky
 
                 iRx = theSockID.thisSocket.EndReceive(asyn);
 
+                // 0 bytes: the peer has closed the connection, so nothing more arrives.
+                if (iRx == 0)
+                    return;
+
                 char[] chars = new char[iRx + 1000];
                 string tmp = null;
                 tmp += chars.ToString();
@@ -137,6 +141,10 @@ namespace Piskvorky
                 int iRx = 0;
 
                 iRx = theSockID.thisSocket.EndReceive(asyn);
+
+                // 0 bytes: the peer has closed the connection, so nothing more arrives.
+                if (iRx == 0)
+                    return;
 
                 char[] chars = new char[iRx + 1000];
                 string tmp = null;

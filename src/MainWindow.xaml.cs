@@ -127,9 +127,6 @@ namespace Piskvorky
             CisloKola.Content = hra.kolo.cisloTahu.ToString();
             Player.Content = hra.kolo.hracHraje.jmeno;
             Log.write("hraje: "+hra.kolo.hracHraje.jmeno);
-
-            // The win result is stored here but never acted on in this handler.
-            bool vyhra = hra.vyhra();
         }
 
 

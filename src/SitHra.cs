@@ -113,7 +113,7 @@ namespace Piskvorky
             this.sitCekaniVyp();
 
             bool konec = false;
-            konec = this.vyhra();
+            konec = this.vyhra(MainWindow.Hra.kolo.hracCeka);
 
             if (konec)
             {
@@ -122,79 +122,81 @@ namespace Piskvorky
         }
 
         /// <summary>
-        /// Local move: draw, check for a win, send the cell to the peer, then wait for the reply.
+        /// Local move: draw, send the cell to the peer, check for a win, then wait for the reply
+        /// unless the game is won.
         /// </summary>
         public void hrani(int x, int y)
         {
             MainWindow.playgroundArray[x, y].Content = MainWindow.Hra.kolo.hracHraje.znak;
 
+            // Goes over the wire as "turn#1#x#y#" with an empty name field.
+            Zprava tamNyni = new Zprava(MainWindow.Hra.kolo.cisloTahu, 1, x, y,"");
+            komunikator.odesliZpravu(tamNyni);
+
             bool konec = false;
-            konec = this.vyhra();
+            konec = this.vyhra(MainWindow.Hra.kolo.hracHraje);
 
             if (konec)
             {
                 this.ukonceniSpojeni();
+                return;
             }
-
-            // Goes over the wire as "turn#1#x#y#" with an empty name field.
-            Zprava tamNyni = new Zprava(MainWindow.Hra.kolo.cisloTahu, 1, x, y,"");
-            komunikator.odesliZpravu(tamNyni);
 
             cekani();
         }
 
         /// <summary>
-        /// Checks every row, every column and 12 diagonals in each direction for hracHraje's
-        /// symbol. On the first hit it locks the board and announces the winner.
+        /// Checks every row, every column and every diagonal in each direction for hrac's symbol.
+        /// On the first hit it locks the board and announces hrac as the winner.
         /// </summary>
-        public bool vyhra()
+        public bool vyhra(Hrac hrac)
         {
             bool konec = false;
 
             for (int i = 0; i < 12; i++)
             {
-                konec = MainWindow.Hra.inRadek(MainWindow.playgroundArray, i, MainWindow.Hra.kolo.hracHraje.znak);
+                konec = MainWindow.Hra.inRadek(MainWindow.playgroundArray, i, hrac.znak);
 
                 if (konec)
                 {
                    this.sitCekaniZap();
-                    MessageBox.Show("Vyhrál: " + MainWindow.Hra.kolo.hracHraje.jmeno);
+                    MessageBox.Show("Vyhrál: " + hrac.jmeno);
                     return true;
                 }
             }
 
             for (int i = 0; i < 12; i++)
             {
-                konec = MainWindow.Hra.inSloupec(MainWindow.playgroundArray, i, MainWindow.Hra.kolo.hracHraje.znak);
+                konec = MainWindow.Hra.inSloupec(MainWindow.playgroundArray, i, hrac.znak);
 
                 if (konec)
                 {
                     this.sitCekaniZap();
-                    MessageBox.Show("Vyhrál: " + MainWindow.Hra.kolo.hracHraje.jmeno);
+                    MessageBox.Show("Vyhrál: " + hrac.jmeno);
                     return true;
                 }
             }
 
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < 23; i++)
             {
-                konec = MainWindow.Hra.inDiagLL(MainWindow.playgroundArray, i, MainWindow.Hra.kolo.hracHraje.znak);
+                konec = MainWindow.Hra.inDiagLL(MainWindow.playgroundArray, i, hrac.znak);
 
                 if (konec)
                 {
                     this.sitCekaniZap();
-                    MessageBox.Show("Vyhrál: " + MainWindow.Hra.kolo.hracHraje.jmeno);
+                    MessageBox.Show("Vyhrál: " + hrac.jmeno);
                     return true;
                 }
             }
 
-            for (int i = 0; i < 12; i++)
+            for (int i = -11; i < 12; i++)
             {
-                konec = MainWindow.Hra.inDiagRL(MainWindow.playgroundArray, i, MainWindow.Hra.kolo.hracHraje.znak);
+                konec = MainWindow.Hra.inDiagRL(MainWindow.playgroundArray, i, hrac.znak);
 
                 if (konec)
                 {
                     this.sitCekaniZap();
-                    MessageBox.Show("Vyhrál: " + MainWindow.Hra.kolo.hracHraje.jmeno);
+                    MessageBox.Show("Vyhrál: " + hrac.jmeno);
                     return true;
                 }
             }
