@@ -39,6 +39,9 @@ namespace Piskvorky
             if (this.jeServer)
             {
                 Server.spusteniServeru();
+                // No client was accepted (the port was taken), so there is no game to start.
+                if (Server.m_socWorker == null)
+                    return;
                 komunikator = new Komunikator(true);
                 hrac1 = new Hrac(1, SitHra.hracX.jmeno);
                 hrac2 = this.tvorbaSitovehoHrace(hrac1.jmeno);

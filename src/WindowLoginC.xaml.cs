@@ -54,15 +54,16 @@ namespace Piskvorky
                     {
                         MessageBox.Show("Zadejte prosím IP adresu.");
                     }
+                    else if (!IPAddress.TryParse(ip, out IPAddress adresa) || !Int32.TryParse(port, out int cisloPortu))
+                    {
+                        MessageBox.Show("Zadejte prosím platnou IP adresu a číslo portu.");
+                    }
                     else
                     {
                         // Must be set before startHry, which copies it into player 1.
                         SitHra.hracX.jmeno = jmenoHrace;
 
-                        // IPAddress.Parse and Convert.ToInt32 run outside the Client constructor's
-                        // try block. A malformed address or port therefore throws here instead of
-                        // showing the "Adresa nenalezena" box.
-                        Client kec = new Client(IPAddress.Parse(tbIPadd.Text), Convert.ToInt32(tbPort.Text));
+                        Client kec = new Client(adresa, cisloPortu);
                         // Without a connection the window stays open for another try.
                         if (Client.connected)
                         {

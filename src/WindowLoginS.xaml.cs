@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Windows;
 
 namespace Piskvorky
@@ -26,8 +27,8 @@ namespace Piskvorky
         }
 
         /// <summary>
-        /// Checks the name, then the port, and acts only when both are non-empty. A non-numeric
-        /// port makes Convert.ToInt32 throw FormatException.
+        /// Checks the name, then the port, and acts only when the name is non-empty and the port is
+        /// a number from 0 to 65535.
         /// </summary>
         private void buttonOK_Click(Object sender, EventArgs e)
         {
@@ -44,10 +45,14 @@ namespace Piskvorky
                 {
                     MessageBox.Show("Zadejte prosím číslo portu.");
                 }
+                else if (!Int32.TryParse(port, out int cisloPortu) || cisloPortu < IPEndPoint.MinPort || cisloPortu > IPEndPoint.MaxPort)
+                {
+                    MessageBox.Show("Zadejte prosím platné číslo portu.");
+                }
                 else
                 {
                     // Set before startHry, which starts the server.
-                    Server.PORTIK = Convert.ToInt32(port);
+                    Server.PORTIK = cisloPortu;
                     SitHra servak = new SitHra(true);
                     MainWindow.Hra = servak;
 
