@@ -38,6 +38,7 @@ namespace Piskvorky
             }
             catch (Exception ec)
             {
+                sender.Close();
                 MessageBox.Show(ec.Message, "Adresa nenalezena...");
             }
             onServerRespond();

@@ -69,14 +69,14 @@ namespace Piskvorky
 
             try
             {
-                message = Komunikator.message;
+                // Taken and cleared in one step, so a message arriving meanwhile is not wiped.
+                message = Interlocked.Exchange(ref Komunikator.message, null);
             }
             catch (Exception se)
             {
                 MessageBox.Show(se.Message);
             }
 
-            Komunikator.message = null;
             return message;
         }
 

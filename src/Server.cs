@@ -61,6 +61,7 @@ public static void spusteniServeru()
     }
     catch (SocketException se)
     {
+        m_socListener?.Close();
         MessageBox.Show(se.Message);
     }
 
@@ -85,6 +86,8 @@ public static void spusteniServeru()
             }
             finally
             {
+                // Only one client is accepted, so the port is freed here.
+                m_socListener.Close();
                 // Set once m_socWorker holds the accepted socket, or the accept has failed, so the
                 // waiting loop exits either way.
                 connectionSettled = true; //server connection established
