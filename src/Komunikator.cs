@@ -92,17 +92,13 @@ namespace Piskvorky
             {
                 Server.CSocketPacket theSockID = (Server.CSocketPacket)asyn.AsyncState;
 
-                int iRx = 0;
-
-                iRx = theSockID.thisSocket.EndReceive(asyn);
+                int iRx = theSockID.thisSocket.EndReceive(asyn);
 
                 // 0 bytes: the peer has closed the connection, so nothing more arrives.
                 if (iRx == 0)
                     return;
 
                 char[] chars = new char[iRx + 1000];
-                string tmp = null;
-                tmp += chars.ToString();
 
                 System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();
 
@@ -138,17 +134,13 @@ namespace Piskvorky
            {
                Client.CSocketPacket theSockID = (Client.CSocketPacket)asyn.AsyncState;
 
-                int iRx = 0;
-
-                iRx = theSockID.thisSocket.EndReceive(asyn);
+                int iRx = theSockID.thisSocket.EndReceive(asyn);
 
                 // 0 bytes: the peer has closed the connection, so nothing more arrives.
                 if (iRx == 0)
                     return;
 
                 char[] chars = new char[iRx + 1000];
-                string tmp = null;
-                tmp += chars.ToString();
 
                 System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();
 

@@ -13,9 +13,6 @@ namespace Piskvorky
         /// </summary>
         public static void write(String message)
         {
-            String test = "";
-            test += "INFO: " + "(" + DateTime.Now.ToString() + ") : ";
-            test += message;
             log.Info(message);
         }
     }

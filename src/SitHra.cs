@@ -115,8 +115,7 @@ namespace Piskvorky
 
             this.sitCekaniVyp();
 
-            bool konec = false;
-            konec = this.vyhra(MainWindow.Hra.kolo.hracCeka);
+            bool konec = this.vyhra(MainWindow.Hra.kolo.hracCeka);
 
             if (konec)
             {
@@ -136,8 +135,7 @@ namespace Piskvorky
             Zprava tamNyni = new Zprava(MainWindow.Hra.kolo.cisloTahu, 1, x, y,"");
             komunikator.odesliZpravu(tamNyni);
 
-            bool konec = false;
-            konec = this.vyhra(MainWindow.Hra.kolo.hracHraje);
+            bool konec = this.vyhra(MainWindow.Hra.kolo.hracHraje);
 
             if (konec)
             {

@@ -63,14 +63,14 @@ namespace Piskvorky
                         // Must be set before startHry, which copies it into player 1.
                         SitHra.hracX.jmeno = jmenoHrace;
 
-                        Client kec = new Client(adresa, cisloPortu);
+                        new Client(adresa, cisloPortu);
                         // Without a connection the window stays open for another try.
                         if (Client.connected)
                         {
-                            MainWindow.Hra = new SitHra(false);
-                            SitHra kolaj = (SitHra)MainWindow.Hra;
+                            SitHra klient = new SitHra(false);
+                            MainWindow.Hra = klient;
 
-                            kolaj.startHry();
+                            klient.startHry();
 
                             this.Close();
                         }

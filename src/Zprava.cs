@@ -49,8 +49,8 @@ namespace Piskvorky
             for (int x = 0; x < fieldy.Length; x++)
             {
                 Console.Write(x);
-                String nvalue = fieldy[x].ToString();
-                Log.write("Field of fieldy number : " + x + " has string value " + fieldy[x].ToString());
+                String nvalue = fieldy[x];
+                Log.write("Field of fieldy number : " + x + " has string value " + nvalue);
 
                 Console.Write("\t");
                 Console.WriteLine(nvalue);
