@@ -94,17 +94,17 @@ namespace Piskvorky
         {
             sitCekaniZap();
 
-            Zprava tamDnes = komunikator.prectiZpravu();
-            int x = tamDnes.kamDano[0];
-            int y = tamDnes.kamDano[1];
+            Zprava prijatyTah = komunikator.prectiZpravu();
+            int x = prijatyTah.kamDano[0];
+            int y = prijatyTah.kamDano[1];
 
             while (!jePlatnyTah(x, y))
             {
                 Log.write("Neplatny tah prijaty po siti : " + x + "," + y);
 
-                tamDnes = komunikator.prectiZpravu();
-                x = tamDnes.kamDano[0];
-                y = tamDnes.kamDano[1];
+                prijatyTah = komunikator.prectiZpravu();
+                x = prijatyTah.kamDano[0];
+                y = prijatyTah.kamDano[1];
             }
 
             String znak = MainWindow.Hra.kolo.hracCeka.znak;
@@ -132,8 +132,8 @@ namespace Piskvorky
             MainWindow.playgroundArray[x, y].Content = MainWindow.Hra.kolo.hracHraje.znak;
 
             // Goes over the wire as "turn#1#x#y#" with an empty name field.
-            Zprava tamNyni = new Zprava(MainWindow.Hra.kolo.cisloTahu, 1, x, y,"");
-            komunikator.odesliZpravu(tamNyni);
+            Zprava odeslanyTah = new Zprava(MainWindow.Hra.kolo.cisloTahu, 1, x, y,"");
+            komunikator.odesliZpravu(odeslanyTah);
 
             bool konec = this.vyhra(MainWindow.Hra.kolo.hracHraje);
 
