@@ -28,7 +28,7 @@ namespace Piskvorky
 
                 if (pole[radek,i].Content.ToString() == znak)
                     pocShod++;
-                else if (pole[radek,i].Content.ToString() != znak)
+                else
                     pocShod = 0;
 
 
@@ -55,7 +55,7 @@ namespace Piskvorky
 
                 if (pole[i,sloupec].Content.ToString() == znak)
                     pocShod++;
-                else if (pole[i,sloupec].Content.ToString() != znak)
+                else
                     pocShod = 0;
 
 

@@ -51,7 +51,7 @@ namespace Piskvorky
 
                 Log.write("hraje:" + kolo.hracHraje.jmeno);
             }
-            else if(!this.jeServer)
+            else
             {
                 komunikator = new Komunikator(false);
                 hrac1 = new Hrac(1, SitHra.hracX.jmeno);
@@ -224,7 +224,7 @@ namespace Piskvorky
                 }
 
             }
-            else if (jeServer)
+            else
             {
 
                 try
