@@ -39,7 +39,7 @@ namespace Piskvorky
             if (this.jeServer)
             {
                 Server.spusteniServeru();
-                // No client was accepted (the port was taken), so there is no game to start.
+                // No client was accepted (the bind or the accept failed), so there is no game to start.
                 if (Server.m_socWorker == null)
                     return;
                 komunikator = new Komunikator(true);
